@@ -341,9 +341,9 @@ public class FinishGUI : MonoBehaviour {
 		customHeadingSkin.label.normal.textColor = Color.white;
 		customHeadingSkin.label.fontSize = Screen.height / 24;
 
-		// The good decision's multiplier is stored below one, so it is shown as its inverse
-		// rounded to one decimal: 0.3 gives 3.333, times 10 is 33.33, rounded to 33, shown as
-		// "X3.3". A multiplier of zero divides to infinity.
+		// The good decision's multiplier is stored above one, since GameData divides by it, so it
+		// is shown as its inverse rounded to one decimal: 1.25 gives 0.8, times 10 is 8, shown as
+		// "X0.8". A multiplier of zero divides to infinity.
 		GoodImpactMultiplierInverse = 1 / (GameData.goodImpactDecision.impactMultiplierIndex);
 		GoodImpactMultiplierInverse = Mathf.Round(GoodImpactMultiplierInverse*10);
 		GoodImpactMultiplierInverse = GoodImpactMultiplierInverse / 10;
