@@ -41,6 +41,16 @@ public static class Host
 		}
 	}
 
+	static string State(Renderer renderer)
+	{
+		return renderer ? (renderer.enabled ? "on" : "off") : "none";
+	}
+
+	static string State(Collider collider)
+	{
+		return collider ? (collider.enabled ? "on" : "off") : "none";
+	}
+
 	static float Number(string text)
 	{
 		return float.Parse(text, CultureInfo.InvariantCulture);
@@ -61,6 +71,7 @@ public static class Host
 		{
 			output.WriteLine(drawing);
 		}
+		bool flight = Application.loadedLevelName == "Map1";
 		foreach (GameObject g in Engine.Live())
 		{
 			GUIText text = g.GetComponent<GUIText>();
@@ -68,6 +79,14 @@ public static class Host
 			{
 				output.WriteLine("guitext " + g.name + " " + text.text);
 			}
+			if (flight)
+			{
+				output.WriteLine("object " + g.name + " tag " + g.tag + " at " + g.transform.position + " renderer " + State(g.renderer) + " collider " + State(g.collider));
+			}
+		}
+		if (flight)
+		{
+			output.WriteLine(string.Format(CultureInfo.InvariantCulture, "fog {0} {1} density {2} colour {3}", RenderSettings.fog ? "on" : "off", RenderSettings.fogMode, RenderSettings.fogDensity, RenderSettings.fogColor));
 		}
 	}
 }

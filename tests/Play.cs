@@ -57,6 +57,17 @@ public abstract class Play : IDisposable
 		screen.GetType().GetField("questionOrder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(screen, order);
 	}
 
+	protected static object Private(object script, string field)
+	{
+		return script.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(script);
+	}
+
+	// A message as the engine sends it.
+	protected static void Send(object script, string message, params object[] args)
+	{
+		script.GetType().GetMethod(message, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(script, args);
+	}
+
 	// The descriptions of one kind of entry in a data file.
 	protected static List<string> Entries(string file, string kind)
 	{
