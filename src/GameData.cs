@@ -122,10 +122,9 @@ public class GameData : MonoBehaviour
 			publicIndex+=randomImpactPolicy.impactOnPublic;
 		}
 		
-		// Always divides by 3, whatever the number of selected policies, and the division also
-		// applies to the value carried in. Example: starting at 0, a single policy with
-		// impactOnPublic 6 leaves publicIndex at 2.
-		publicIndex/=3.0f;
+		// Each chosen policy adds its impactOnPublic to the value carried in, as the screens show
+		// it ("Public Anger +6"). Example: starting at 0, a single policy with impactOnPublic 6
+		// leaves publicIndex at 6.
 		
 		// Clamps both indexes to the range 0 to their maximum after the additions.
 		if(pmIndex>PM_INDEX_MAX) pmIndex=PM_INDEX_MAX;

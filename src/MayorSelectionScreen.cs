@@ -175,6 +175,12 @@ public class MayorSelectionScreen : MonoBehaviour {
 		// px box that is about 73 by 50.
 		float tempHeight = decision_boxes_Height*0.1f;
 		
+		// The toggle on before this frame's click is the previous choice; after a reset none is on
+		// and the first one turned on is recorded here on the next frame.
+		if(GameData.decision1Approved) PrevMayorChoose = 1;
+		else if(GameData.decision2Approved) PrevMayorChoose = 2;
+		else if(GameData.decision3Approved) PrevMayorChoose = 3;
+		
 		// The toggles write straight into GameData, so selections survive across scenes until
 		// ResetLastGameChoices is called.
 		GameData.decision1Approved = GUI.Toggle(new Rect(decision_boxes_TopLeft_X + decision_boxes_Width*0.8f, decision1TopLeft_Y + decision_boxes_Height*0.22f, tempHeight*1.451f, tempHeight), GameData.decision1Approved, string.Empty, customContentSkin.customStyles[0]);

@@ -4,6 +4,7 @@ using System.IO;
 using UnityEngine;
 
 using System;
+using System.Globalization;
 
 	public class ParseXML : MonoBehaviour 
 	{
@@ -222,10 +223,10 @@ using System;
 
 	        //feed POLICY LINE and pmImpact into GameData.cs
 	        gamedata.policyDescription =  childNode.InnerXml;
-	        // float.Parse uses the current culture; text like "0.5" can fail or misread where the
-	        // decimal separator is a comma.
-	        gamedata.impactOnPM = float.Parse(childSiblingNode01.InnerXml);
-	        gamedata.impactOnPublic = float.Parse(childSiblingNode02.InnerXml);
+	        // The data files write numbers with a dot, so they are read in the invariant culture
+	        // whatever the device's own.
+	        gamedata.impactOnPM = float.Parse(childSiblingNode01.InnerXml, CultureInfo.InvariantCulture);
+	        gamedata.impactOnPublic = float.Parse(childSiblingNode02.InnerXml, CultureInfo.InvariantCulture);
 
 	        // The passed-in object is filled in place through the ref and also returned, so the
 	        // caller can use either.
@@ -249,8 +250,8 @@ using System;
 
 	        //feed POLICY LINE and pmImpact into GameData.cs
 	        gamedata.policyDescription =  childNode.InnerXml;
-	        gamedata.impactOnPM = float.Parse(childSiblingNode01.InnerXml);
-	        gamedata.impactOnPublic = float.Parse(childSiblingNode02.InnerXml);
+	        gamedata.impactOnPM = float.Parse(childSiblingNode01.InnerXml, CultureInfo.InvariantCulture);
+	        gamedata.impactOnPublic = float.Parse(childSiblingNode02.InnerXml, CultureInfo.InvariantCulture);
 
 	        gamedata.tellMoreText = childSiblingNode03.InnerXml;
 
@@ -272,8 +273,8 @@ using System;
 
 	        //feed POLICY LINE and pmImpact into GameData.cs
 	        gamedata.policyDescription =  childNode.InnerXml;
-	        gamedata.impactOnPM = float.Parse(childSiblingNode01.InnerXml);
-	        gamedata.impactOnPublic = float.Parse(childSiblingNode02.InnerXml);
+	        gamedata.impactOnPM = float.Parse(childSiblingNode01.InnerXml, CultureInfo.InvariantCulture);
+	        gamedata.impactOnPublic = float.Parse(childSiblingNode02.InnerXml, CultureInfo.InvariantCulture);
 
 	        gamedata.tellMoreText = childSiblingNode03.InnerXml;
 
@@ -297,7 +298,7 @@ using System;
 	        gamedata.decisionDescription = childNode.InnerXml;
 	        // A non-numeric multiplier throws a FormatException and leaves gamedata partly filled:
 	        // the description is already set.
-	        gamedata.impactMultiplierIndex = float.Parse(childSiblingNode01.InnerXml);
+	        gamedata.impactMultiplierIndex = float.Parse(childSiblingNode01.InnerXml, CultureInfo.InvariantCulture);
 	        gamedata.tellMoreText = childSiblingNode02.InnerXml;
 
 	        return gamedata;
@@ -316,7 +317,7 @@ using System;
 
 	        //feed DECISION LINE 
 	        gamedata.decisionDescription = childNode.InnerXml;
-	        gamedata.impactMultiplierIndex = float.Parse(childSiblingNode01.InnerXml);
+	        gamedata.impactMultiplierIndex = float.Parse(childSiblingNode01.InnerXml, CultureInfo.InvariantCulture);
 	        gamedata.tellMoreText = childSiblingNode02.InnerXml;
 
 	        return gamedata;
@@ -334,7 +335,7 @@ using System;
 
 	        //feed DECISION LINE 
 	        gamedata.decisionDescription = childNode.InnerXml;
-	        gamedata.impactMultiplierIndex = float.Parse(childSiblingNode01.InnerXml);
+	        gamedata.impactMultiplierIndex = float.Parse(childSiblingNode01.InnerXml, CultureInfo.InvariantCulture);
 	        gamedata.tellMoreText = childSiblingNode02.InnerXml;
 
 	        return gamedata;

@@ -327,12 +327,12 @@ public class PersonalChoiceGUI : MonoBehaviour
 			if (GameData.decision2Approved)
 			{
 				GUI.color = Color2;	
-				GUI.Label (new Rect(decision_boxes_TopLeft_X +decision_boxes_Width * 0.04f, decision2TopLeft_Y + decision_boxes_Height *0.6f, decision_boxes_Width * 0.75f, decision_boxes_Height * 75f), revhint2  );
+				GUI.Label (new Rect(decision_boxes_TopLeft_X +decision_boxes_Width * 0.04f, decision2TopLeft_Y + decision_boxes_Height *0.6f, decision_boxes_Width * 0.75f, decision_boxes_Height * 0.75f), revhint2  );
 			}	
 			else 
 			{
 				GUI.color = Color.white;
-				GUI.Label (new Rect(decision_boxes_TopLeft_X +decision_boxes_Width * 0.04f, decision2TopLeft_Y + decision_boxes_Height *0.6f, decision_boxes_Width * 0.75f, decision_boxes_Height * 75f), fullhint2neg  );
+				GUI.Label (new Rect(decision_boxes_TopLeft_X +decision_boxes_Width * 0.04f, decision2TopLeft_Y + decision_boxes_Height *0.6f, decision_boxes_Width * 0.75f, decision_boxes_Height * 0.75f), fullhint2neg  );
 			}
 		}
 
@@ -341,12 +341,12 @@ public class PersonalChoiceGUI : MonoBehaviour
 			if (GameData.decision3Approved)
 			{
 				GUI.color = Color3;
-				GUI.Label (new Rect(decision_boxes_TopLeft_X +decision_boxes_Width * 0.04f, decision3TopLeft_Y + decision_boxes_Height *0.6f, decision_boxes_Width * 0.75f, decision_boxes_Height * 75f), revhint3  );
+				GUI.Label (new Rect(decision_boxes_TopLeft_X +decision_boxes_Width * 0.04f, decision3TopLeft_Y + decision_boxes_Height *0.6f, decision_boxes_Width * 0.75f, decision_boxes_Height * 0.75f), revhint3  );
 			}
 			else 
 			{
 				GUI.color = Color.white;
-				GUI.Label (new Rect(decision_boxes_TopLeft_X +decision_boxes_Width * 0.04f, decision3TopLeft_Y + decision_boxes_Height *0.6f, decision_boxes_Width * 0.75f, decision_boxes_Height * 75f), fullhint3neg  );
+				GUI.Label (new Rect(decision_boxes_TopLeft_X +decision_boxes_Width * 0.04f, decision3TopLeft_Y + decision_boxes_Height *0.6f, decision_boxes_Width * 0.75f, decision_boxes_Height * 0.75f), fullhint3neg  );
 			}
 		}
 

@@ -39,6 +39,8 @@ public class PlayerController : MonoBehaviour
 	private int counter=0;
 	private bool blinkYes=false;
 	private bool ShowPlusOne=false;
+	//messages still on screen; the label hides when the last one ends.
+	private int messagesShowing=0;
 
 	//needs to be lerped back to initial aSpeed. 
 	private bool LerpingAmbientSpeed=false;
@@ -76,6 +78,8 @@ public class PlayerController : MonoBehaviour
 		{
 		case 1://House
 
+			// Stops Update writing a building's "+1" over the house score.
+			ShowPlusOne=false;
 			numberOfVotesCollectedThisRound+=particulateScoreForHouse;
 			GameData.numberOfVotesCollected+=particulateScoreForHouse;
 				// Copies the round count into GameData so the end screen can read it after this
@@ -150,8 +154,12 @@ public class PlayerController : MonoBehaviour
 	
 	IEnumerator ShowMessage(int ParticulateCount,float delay)
 	{
+		messagesShowing++;
+		ShowParticulates.text="+"+ParticulateCount;
 		ShowParticulates.enabled=true;
 		yield return new  WaitForSeconds(delay);
+		// A later pickup's message keeps the label for its own full delay.
+		if(--messagesShowing>0) yield break;
 		ShowParticulates.enabled=false;
 		counter=0;
 		blinkYes=false;

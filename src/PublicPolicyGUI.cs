@@ -388,12 +388,12 @@ public class PublicPolicyGUI : MonoBehaviour {
 			if (GameData.Policy2Approved){
 				GUI.color = Color2;
 				GUI.Label(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width/25), policy2TopLeft_Y + (policy_boxes_Height*0.75f),
-		                   policy_boxes_Width*0.75f, policy_boxes_Height*75f), revhint2);
+		                   policy_boxes_Width*0.75f, policy_boxes_Height*0.75f), revhint2);
 			}
 			else{
 				GUI.color = Color.white;
 				GUI.Label(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width/25), policy2TopLeft_Y + (policy_boxes_Height*0.75f),
-		                  policy_boxes_Width*0.75f, policy_boxes_Height*75f), fullhint2neg);
+		                  policy_boxes_Width*0.75f, policy_boxes_Height*0.75f), fullhint2neg);
 			}
 		}
 		
@@ -403,12 +403,12 @@ public class PublicPolicyGUI : MonoBehaviour {
 			if (GameData.Policy3Approved){
 				GUI.color = Color3;
 				GUI.Label(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width/25), policy3TopLeft_Y + (policy_boxes_Height*0.75f), 
-		                  policy_boxes_Width*0.75f, policy_boxes_Height*75f), revhint3);
+		                  policy_boxes_Width*0.75f, policy_boxes_Height*0.75f), revhint3);
 			}
 			else{
 				GUI.color = Color.white;
 				GUI.Label(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width/25), policy3TopLeft_Y + (policy_boxes_Height*0.75f),
-		                  policy_boxes_Width*0.75f, policy_boxes_Height*75f), fullhint3neg);
+		                  policy_boxes_Width*0.75f, policy_boxes_Height*0.75f), fullhint3neg);
 			}
 		}
 		

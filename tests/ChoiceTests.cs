@@ -58,7 +58,7 @@ public class ChoiceTests : Play
 		Assert.Equal("PersonalChoices", Application.loadedLevelName);
 		Assert.Equal(new[] { rows[0] == 'H', rows[0] == 'L', rows[0] == 'R' }, new[] { GameData.policyHighImpactIsTrue, GameData.policyLowImpactIsTrue, GameData.policyRandomImpactIsTrue });
 		Assert.Equal(System.Math.Clamp(25f + chosen.impactOnPM * 0.75f, 0f, 75f), GameData.pmIndex, 3);
-		Assert.Equal(chosen.impactOnPublic / 3f, GameData.publicIndex, 3);
+		Assert.Equal(chosen.impactOnPublic, GameData.publicIndex, 3);
 	}
 
 	[Fact]

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -18,6 +19,22 @@ public class MenuTests : Play
 		Assert.Contains(GameData.badImpactDecision.decisionDescription, Entries("PersonalDecisions.xml", "badImpact"));
 		Assert.Contains(GameData.noImpactDecision.decisionDescription, Entries("PersonalDecisions.xml", "noImpact"));
 		Assert.True(GameData.goodImpactDecision.impactMultiplierIndex > 1f && GameData.badImpactDecision.impactMultiplierIndex > 1f);
+
+		// On a device that writes decimals with a comma, the data's dot decimals read the same.
+		CultureInfo device = CultureInfo.CurrentCulture;
+		CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+		comma.NumberFormat.NumberDecimalSeparator = ",";
+		comma.NumberFormat.NumberGroupSeparator = ".";
+		CultureInfo.CurrentCulture = comma;
+		try
+		{
+			Boot("StartScreen");
+			Assert.Contains(GameData.badImpactDecision.impactMultiplierIndex, new[] { 1.5f, 1.2f });
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = device;
+		}
 	}
 
 	[Fact]

@@ -5,7 +5,7 @@ using Xunit;
 public class RuleTests : Play
 {
 	[Theory]
-	[InlineData(-20f, 6f, 25f, 3f, 10f, 3f)]    // PM moves by a percentage of 75; anger, carried value included, is divided by 3
+	[InlineData(-20f, 6f, 25f, 3f, 10f, 9f)]    // PM moves by a percentage of 75; anger adds to the value carried in
 	[InlineData(20f, 6f, 70f, 30f, 75f, 10f)]   // both clamp at their maxima
 	[InlineData(-20f, 0f, 5f, 0f, 0f, 0f)]      // PM clamps at 0
 	public void Policies_MoveTheIndexesAndClamp(float pmImpact, float publicImpact, float pm, float anger, float pmAfter, float angerAfter)
@@ -39,20 +39,22 @@ public class RuleTests : Play
 		Assert.Equal(angerAfter, GameData.publicIndex, 3);
 	}
 
-	[Fact]
-	public void MayorToggles_OnlyTheLastClickedStaysOn()
+	[Theory]
+	[InlineData(true, new[] { 1, 2, 0, 2, 1 })]
+	[InlineData(false, new[] { 2, 0, 1, 0 })]   // after a reset none is on at first
+	public void MayorToggles_OnlyTheLastClickedStaysOn(bool firstOn, int[] picks)
 	{
-		GameData.decision1Approved = true;
+		GameData.decision1Approved = firstOn;
 		GameData.decision2Approved = false;
 		GameData.decision3Approved = false;
 		Boot("MayorSelection");
 		var rects = Toggles().Select(t => t.rect).ToArray();
-		foreach (int pick in new[] { 1, 2, 0, 2, 1 })
+		foreach (int pick in picks)
 		{
 			Press(rects[pick]);
 			Assert.Equal(Enumerable.Range(0, 3).Select(i => i == pick), Toggles().Select(t => t.on));
 		}
 		Press("moveOnToNextScreenTexture");
-		Assert.Equal(2, GameData.MayorChoice);
+		Assert.Equal(picks.Last() + 1, GameData.MayorChoice);
 	}
 }
