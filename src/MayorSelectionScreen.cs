@@ -173,7 +173,7 @@ public class MayorSelectionScreen : MonoBehaviour {
 		
 		// Toggle sizes follow the box height, giving about 1.451 wide for every 1 high. At a 500
 		// px box that is about 73 by 50.
-		float tempHeight = decision_boxes_Height*0.1f;
+		float sliderSize = decision_boxes_Height*0.1f;
 		
 		// The toggle on before this frame's click is the previous choice; after a reset none is on
 		// and the first one turned on is recorded here on the next frame.
@@ -183,9 +183,9 @@ public class MayorSelectionScreen : MonoBehaviour {
 		
 		// The toggles write straight into GameData, so selections survive across scenes until
 		// ResetLastGameChoices is called.
-		GameData.decision1Approved = GUI.Toggle(new Rect(decision_boxes_TopLeft_X + decision_boxes_Width*0.8f, decision1TopLeft_Y + decision_boxes_Height*0.22f, tempHeight*1.451f, tempHeight), GameData.decision1Approved, string.Empty, customContentSkin.customStyles[0]);
-		GameData.decision2Approved = GUI.Toggle(new Rect(decision_boxes_TopLeft_X + decision_boxes_Width*0.8f, decision1TopLeft_Y + decision_boxes_Height*0.45f, tempHeight*1.451f, tempHeight), GameData.decision2Approved, string.Empty, customContentSkin.customStyles[0]);
-		GameData.decision3Approved = GUI.Toggle(new Rect(decision_boxes_TopLeft_X + decision_boxes_Width*0.8f, decision1TopLeft_Y + decision_boxes_Height*0.68f, tempHeight*1.451f, tempHeight), GameData.decision3Approved, string.Empty, customContentSkin.customStyles[0]);
+		GameData.decision1Approved = GUI.Toggle(new Rect(decision_boxes_TopLeft_X + decision_boxes_Width*0.8f, decision1TopLeft_Y + decision_boxes_Height*0.22f, sliderSize*1.451f, sliderSize), GameData.decision1Approved, string.Empty, customContentSkin.customStyles[0]);
+		GameData.decision2Approved = GUI.Toggle(new Rect(decision_boxes_TopLeft_X + decision_boxes_Width*0.8f, decision1TopLeft_Y + decision_boxes_Height*0.45f, sliderSize*1.451f, sliderSize), GameData.decision2Approved, string.Empty, customContentSkin.customStyles[0]);
+		GameData.decision3Approved = GUI.Toggle(new Rect(decision_boxes_TopLeft_X + decision_boxes_Width*0.8f, decision1TopLeft_Y + decision_boxes_Height*0.68f, sliderSize*1.451f, sliderSize), GameData.decision3Approved, string.Empty, customContentSkin.customStyles[0]);
 	
 		// When two toggles are on, the one recorded in PrevMayorChoose is turned off and the other
 		// is recorded. The checks run in the order 1&2, 2&3, 1&3, and they can change

@@ -318,47 +318,47 @@ public class PublicPolicyGUI : MonoBehaviour {
 		                   addressMayorBox_Width*0.8f, addressMayorBox_Height*0.6f), addrressMayorContent);
 
 		//Toggle controllers
-		float _threeQuarters = policy_boxes_Height*(0.2f);
+		float sliderSize = policy_boxes_Height*(0.2f);
 		//Toggle1 YES
 		GameData.Policy1Approved = GUI.Toggle(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width * 0.8f), policy1TopLeft_Y + (policy_boxes_Height * 0.35f),
-		                (_threeQuarters)*1.451f, _threeQuarters), GameData.Policy1Approved, string.Empty, customContentSkin.customStyles[0]);
+		                (sliderSize)*1.451f, sliderSize), GameData.Policy1Approved, string.Empty, customContentSkin.customStyles[0]);
 			//Toggle one until user has clicked once
 			if(!tempBoolPolicy1) tempBoolPolicy1 = GUI.Toggle(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width * 0.8f), policy1TopLeft_Y + (policy_boxes_Height * 0.65f), 
-		                (_threeQuarters)*1.451f, _threeQuarters), tempBoolPolicy1, string.Empty, customContentSkin.customStyles[0]);
+		                (sliderSize)*1.451f, sliderSize), tempBoolPolicy1, string.Empty, customContentSkin.customStyles[0]);
 			//Post first-click refresh toggles (1)
 			if(GameData.Policy1Approved || tempBoolPolicy1) {
 				hint1 = true;
 				tempBoolPolicy1 = true;
 				GameData.Policy1Approved = !GUI.Toggle(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width * 0.8f), policy1TopLeft_Y + (policy_boxes_Height * 0.65f), 
-			          (_threeQuarters)*1.451f, _threeQuarters), !GameData.Policy1Approved, string.Empty, customContentSkin.customStyles[0]);
+			          (sliderSize)*1.451f, sliderSize), !GameData.Policy1Approved, string.Empty, customContentSkin.customStyles[0]);
 			}
 		
 		//Toggle2 YES
 		GameData.Policy2Approved = GUI.Toggle(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width * 0.8f), policy2TopLeft_Y + (policy_boxes_Height * 0.35f),
-		                (_threeQuarters)*1.451f, _threeQuarters), GameData.Policy2Approved, string.Empty, customContentSkin.customStyles[0]);
+		                (sliderSize)*1.451f, sliderSize), GameData.Policy2Approved, string.Empty, customContentSkin.customStyles[0]);
 			//Toggle one until user has clicked once
 			if(!tempBoolPolicy2) tempBoolPolicy2 = GUI.Toggle(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width * 0.8f), policy2TopLeft_Y + (policy_boxes_Height * 0.65f), 
-		                (_threeQuarters)*1.451f, _threeQuarters), tempBoolPolicy2, string.Empty, customContentSkin.customStyles[0]);
+		                (sliderSize)*1.451f, sliderSize), tempBoolPolicy2, string.Empty, customContentSkin.customStyles[0]);
 			//Post first-click refresh toggles (1)
 			if(GameData.Policy2Approved || tempBoolPolicy2) {
 				hint2 = true;
 				tempBoolPolicy2 = true;
 				GameData.Policy2Approved = !GUI.Toggle(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width * 0.8f), policy2TopLeft_Y + (policy_boxes_Height * 0.65f), 
-			          (_threeQuarters)*1.451f, _threeQuarters), !GameData.Policy2Approved, string.Empty, customContentSkin.customStyles[0]);
+			          (sliderSize)*1.451f, sliderSize), !GameData.Policy2Approved, string.Empty, customContentSkin.customStyles[0]);
 			}
 		
 		//Toggle3 YES
 		GameData.Policy3Approved = GUI.Toggle(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width * 0.8f), policy3TopLeft_Y + (policy_boxes_Height * 0.35f),
-		                (_threeQuarters)*1.451f, _threeQuarters), GameData.Policy3Approved, string.Empty, customContentSkin.customStyles[0]);
+		                (sliderSize)*1.451f, sliderSize), GameData.Policy3Approved, string.Empty, customContentSkin.customStyles[0]);
 			//Toggle one until user has clicked once
 			if(!tempBoolPolicy3) tempBoolPolicy3 = GUI.Toggle(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width * 0.8f), policy3TopLeft_Y + (policy_boxes_Height * 0.65f), 
-		                (_threeQuarters)*1.451f, _threeQuarters), tempBoolPolicy3, string.Empty, customContentSkin.customStyles[0]);
+		                (sliderSize)*1.451f, sliderSize), tempBoolPolicy3, string.Empty, customContentSkin.customStyles[0]);
 			//Post first-click refresh toggles (1)
 			if(GameData.Policy3Approved || tempBoolPolicy3) {
 				hint3 = true;
 				tempBoolPolicy3 = true;
 				GameData.Policy3Approved = !GUI.Toggle(new Rect(policy_boxes_TopLeft_X + (policy_boxes_Width * 0.8f), policy3TopLeft_Y + (policy_boxes_Height * 0.65f), 
-			          (_threeQuarters)*1.451f, _threeQuarters), !GameData.Policy3Approved, string.Empty, customContentSkin.customStyles[0]);
+			          (sliderSize)*1.451f, sliderSize), !GameData.Policy3Approved, string.Empty, customContentSkin.customStyles[0]);
 			}
 		
 		//hint registry text parameters
