@@ -30,8 +30,7 @@ public class LoadingScene : MonoBehaviour
 	{
 		dotLabel = "..";
 		// The Color is converted to Color32 on assignment, so each channel is rounded to a byte.
-		Color32 tempColor = new Color (0.0745f, 0.271f, 0.2862f, 1f);	// = dark teal
-		dotColor = tempColor;
+		dotColor = new Color (0.0745f, 0.271f, 0.2862f, 1f);	// = dark teal
 		counter = 0; 
 		
 		dot_Height = Screen.height*0.6f;

@@ -90,7 +90,7 @@ public class MayorSelectionScreen : MonoBehaviour {
 	void Start () 
 	{
 		// The result lies in 1 to 3, since the upper bound of the int overload is exclusive.
-		// Nothing in the code shown reads it.
+		// Nothing reads it.
 		questionOrder = Random.Range(1,4);
 		
 		labelYes = "YES";

@@ -49,7 +49,7 @@ public class PublicPolicyGUI : MonoBehaviour {
 	//Toggle states manage by value, copied at first interaction
 	private bool tempBoolPolicy1 = false;
 	/// <summary>
-	/// Becomes true once the player has answered row 1 either way; all three must be true before
+	/// Becomes true once the player has answered its row either way; all three must be true before
 	/// the move-on button appears.
 	/// </summary>
 	private bool tempBoolPolicy2 = false;
